@@ -1,0 +1,11 @@
+namespace SoulEngine
+{
+    /// <summary> Logs to the Unity console</summary>
+    public static class Log
+    {
+        public static void Debug(string message)
+        {
+            UnityEngine.Debug.Log(message);
+        }
+    }
+}
