@@ -27,8 +27,7 @@ namespace SoulEngine
         /// <summary> Loader AssetBundleManifest File</summary>
         public AssetBundle Load(string manifestName)
         {
-            var _manifestLoader = new SAssetBundleLoader(manifestName);
-            _manifestBundle = _manifestLoader.LoadAssetBundle();
+            _manifestBundle = new SAssetBundleLoader(manifestName).LoadAssetBundle();
             // Unity stores the manifest inside its bundle under the fixed asset name
             // "AssetBundleManifest"; if the cast fails, the field is left null.
             _assetManifest =
